@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class CamRotation : MonoBehaviour
+{
+    private float x;
+    private float y;
+    private Vector3 rotateValue;
+    public float shakeDuration = 0f;
+    public float shakeMagnitude = 0.2f;
+    public float sens = 2f;
+    Vector3 originalPos;
+
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        originalPos = transform.localPosition;
+        Cursor.lockState = CursorLockMode.Locked;
+        campos camscript = GetComponent<campos>();
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        y = Input.GetAxis("Mouse X");
+        x = Input.GetAxis("Mouse Y");
+        rotateValue = new Vector3(Mathf.Clamp(x*sens,-75f,75f), y*-1*sens, 0);
+        transform.eulerAngles = transform.eulerAngles - rotateValue;
+    }
+
+}
