@@ -1,7 +1,7 @@
 using System.Reflection;
 using UnityEngine;
 
-// The start does the engine's part: builds the scene, then runs a frame for each line of input.
+// The start: does the engine's part.
 public class Program
 {
     public GameObject ball = new(), cam = new();

@@ -55,9 +55,8 @@ public class GameObject
 
     public T AddComponent<T>() where T : Component, new()
     {
-        T component = new() { gameObject = this };
-        components.Add(component);
-        return component;
+        components.Add(new T { gameObject = this });
+        return (T)components[^1];
     }
 
     public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();

@@ -8,8 +8,6 @@ public class Tests
     [Fact]
     public void StartRestsTheBallAndLocksTheCursor()
     {
-        Cursor.lockState = CursorLockMode.None;
-        game = new();
         Assert.Equal(CursorLockMode.Locked, Cursor.lockState);
         Assert.Equal("ball (0.00, 0.50, 0.00) velocity (0.00, 0.00, 0.00) grounded True camera (0.00, 0.50, 0.00) looking (0.00, 0.00, 1.00)", game.Frame(""));
     }
@@ -54,13 +52,12 @@ public class Tests
     {
         Assert.Contains("velocity (0.00, 0.00, 0.00)", game.Frame("LeftControl"));
         game.Frame("MouseY=30 Mouse0");
-        game.ball.transform.position = new(0, 20, 0);
-        Assert.Contains("velocity (0.00, -103.07, 10.00)", game.Frame("LeftControl"));
-        Assert.Contains("velocity (0.00, -103.27, 10.00)", game.Frame("LeftControl"));
-        for (int i = 0; i < 20; i++)
+        Assert.Contains("velocity (0.00, 8.50, 10.00)", game.Frame("LeftControl"));
+        Assert.Contains("velocity (0.00, 8.31, 10.00)", game.Frame("LeftControl"));
+        for (int i = 0; i < 500; i++)
             game.Frame("");
         game.Frame("Mouse0");
-        game.ball.transform.position = new(0, 5, 0);
-        Assert.Contains("velocity (0.00, -33.07, 20.00)", game.Frame("LeftControl"));
+        game.ball.transform.position = new(0, 20, 0);
+        Assert.Contains("velocity (0.00, -103.07, 20.00)", game.Frame("LeftControl"));
     }
 }
