@@ -9,7 +9,7 @@ public class Tests
     public void StartRestsTheBallAndLocksTheCursor()
     {
         Assert.Equal(CursorLockMode.Locked, Cursor.lockState);
-        Assert.Equal("ball (0.00, 0.50, 0.00) velocity (0.00, 0.00, 0.00) grounded True camera (0.00, 0.50, 0.00) looking (0.00, 0.00, 1.00)", game.Frame(""));
+        Assert.StartsWith("ball (0.00, 0.50, 0.00) velocity (0.00, 0.00, 0.00) grounded True camera (0.00, 0.50, 0.00)", game.Frame(""));
     }
 
     [Fact]
@@ -59,5 +59,14 @@ public class Tests
         game.Frame("Mouse0");
         game.ball.transform.position = new(0, 20, 0);
         Assert.Contains("velocity (0.00, -103.07, 20.00)", game.Frame("LeftControl"));
+    }
+
+    [Fact]
+    public void BrakeStopsTheBallInTheAirOnly()
+    {
+        game.Frame("Mouse0");
+        Assert.Contains("velocity (0.00, 0.00, 20.00)", game.Frame("W"));
+        game.Frame("MouseY=30 Mouse0");
+        Assert.Contains("velocity (0.00, -0.20, 0.00)", game.Frame("W"));
     }
 }

@@ -70,7 +70,7 @@ public class controlman : MonoBehaviour
         // Brake / stop while holding W in air
         if (brakeHeld && !groundCheck.IsGrounded)
         {
-            m_Rigidbody.AddForce(-m_Rigidbody.velocity * 3f, ForceMode.VelocityChange);
+            m_Rigidbody.AddForce(-m_Rigidbody.velocity * 1f, ForceMode.VelocityChange);
         }
 
         // Reset air jumps while grounded
