@@ -1,7 +1,6 @@
 using System.Reflection;
 using UnityEngine;
 
-// The start: does the engine's part.
 public class Program
 {
     public GameObject ball = new(), cam = new();

@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine: only what src/Assets and the start call. The world is a flat ground.
+// A plain stand-in for Unity: only what the scripts and the start call, on flat ground.
 namespace UnityEngine;
 
 public struct Vector3
@@ -41,11 +41,7 @@ public static class Input
     public static bool GetKeyDown(KeyCode key) => GetKey(key);
     public static bool GetKey(KeyCode key) => words.Contains(key.ToString());
 
-    public static float GetAxis(string axisName)
-    {
-        float.TryParse(words.FirstOrDefault(w => w.StartsWith(axisName.Replace(" ", "") + "="))?.Split('=')[1], out float value);
-        return value;
-    }
+    public static float GetAxis(string axisName) => float.TryParse(words.FirstOrDefault(w => w.StartsWith(axisName.Replace(" ", "") + "="))?.Split('=')[1], out float value) ? value : 0;
 }
 
 public class GameObject

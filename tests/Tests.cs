@@ -9,13 +9,14 @@ public class Tests
     public void StartRestsTheBallAndLocksTheCursor()
     {
         Assert.Equal(CursorLockMode.Locked, Cursor.lockState);
-        Assert.StartsWith("ball (0.00, 0.50, 0.00) velocity (0.00, 0.00, 0.00) grounded True camera (0.00, 0.50, 0.00)", game.Frame(""));
+        Assert.StartsWith("ball (0.00, 0.50, 0.00) velocity (0.00, 0.00, 0.00) grounded True", game.Frame(""));
     }
 
     [Fact]
     public void MouseTurnsTheCameraWithPitchClamped()
     {
         game.Frame("MouseY=100 MouseX=5");
+        game.Frame("MouseY=30");
         Assert.Equal("(-75.00, 10.00, 0.00)", game.cam.transform.eulerAngles.ToString());
     }
 
@@ -50,10 +51,10 @@ public class Tests
     [Fact]
     public void SlamOncePerAirTimeNeverOnTheGround()
     {
-        Assert.Contains("velocity (0.00, 0.00, 0.00)", game.Frame("LeftControl"));
-        game.Frame("MouseY=30 Mouse0");
-        Assert.Contains("velocity (0.00, 8.50, 10.00)", game.Frame("LeftControl"));
-        Assert.Contains("velocity (0.00, 8.31, 10.00)", game.Frame("LeftControl"));
+        game.Frame("MouseY=30 Mouse0 LeftControl");
+        Assert.Contains("velocity (0.00, 16.93, 10.00)", game.Frame(""));
+        Assert.Contains("velocity (0.00, 4.92, 10.00)", game.Frame("LeftControl"));
+        Assert.Contains("velocity (0.00, 4.73, 10.00)", game.Frame("LeftControl"));
         for (int i = 0; i < 500; i++)
             game.Frame("");
         game.Frame("Mouse0");

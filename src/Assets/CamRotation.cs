@@ -25,7 +25,8 @@ public class CamRotation : MonoBehaviour
         y = Input.GetAxis("Mouse X");
         x = Input.GetAxis("Mouse Y");
         rotateValue = new Vector3(Mathf.Clamp(x*sens,-75f,75f), y*-1*sens, 0);
-        transform.eulerAngles = transform.eulerAngles - rotateValue;
+        rotateValue = transform.eulerAngles - rotateValue;
+        transform.eulerAngles = new Vector3(Mathf.Clamp((rotateValue.x + 180f) % 360f - 180f, -75f, 75f), rotateValue.y, 0);
     }
 
 }

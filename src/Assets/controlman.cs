@@ -64,8 +64,8 @@ public class controlman : MonoBehaviour
         {
             m_Rigidbody.AddForce(Vector3.down * gdist, ForceMode.Impulse);
             smash=1;
-            smashPressed = false;
         }
+        smashPressed = false;
 
         // Brake / stop while holding W in air
         if (brakeHeld && !groundCheck.IsGrounded)
