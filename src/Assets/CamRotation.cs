@@ -16,7 +16,6 @@ public class CamRotation : MonoBehaviour
     {
         originalPos = transform.localPosition;
         Cursor.lockState = CursorLockMode.Locked;
-        campos camscript = GetComponent<campos>();
     }
 
     // Update is called once per frame
