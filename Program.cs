@@ -11,7 +11,7 @@ public class Program
         ball.AddComponent<Rigidbody>();
         ball.AddComponent<SphereCollider>();
         ball.AddComponent<grounding>();
-        ball.AddComponent<controlman>().KILLME = cam;
+        ball.AddComponent<controlman>().cam = cam;
         cam.AddComponent<campos>().ball = ball;
         cam.AddComponent<CamRotation>();
         Send("Start");

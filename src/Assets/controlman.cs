@@ -12,7 +12,7 @@ public class controlman : MonoBehaviour
     bool smashPressed;
     bool brakeHeld;
     grounding groundCheck;
-    public GameObject KILLME;
+    public GameObject cam;
 
     void Start()
     {
@@ -49,11 +49,11 @@ public class controlman : MonoBehaviour
         {
             if (groundCheck.IsGrounded)
             {
-                m_Rigidbody.AddForce(KILLME.transform.forward *thrust, ForceMode.Impulse);
+                m_Rigidbody.AddForce(cam.transform.forward *thrust, ForceMode.Impulse);
             }
             else if (jumpsRemaining > 0)
             {
-                m_Rigidbody.AddForce(KILLME.transform.forward * thrust, ForceMode.Impulse);
+                m_Rigidbody.AddForce(cam.transform.forward * thrust, ForceMode.Impulse);
                 jumpsRemaining--;
             }
             jumpPressed = false;
