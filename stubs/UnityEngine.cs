@@ -80,7 +80,7 @@ public class Transform
         get
         {
             float pitch = eulerAngles.x * MathF.PI / 180, yaw = eulerAngles.y * MathF.PI / 180;
-            return new(MathF.Sin(yaw) * MathF.Cos(pitch), 0 - MathF.Sin(pitch), MathF.Cos(yaw) * MathF.Cos(pitch));
+            return new(MathF.Sin(yaw) * MathF.Cos(pitch), -MathF.Sin(pitch), MathF.Cos(yaw) * MathF.Cos(pitch));
         }
     }
 }
